@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+
+namespace ToxicProducts
+{
+    public static class CsvParser
+    {
+        public static DataTable Parse(StreamReader streamReader)
+        {
+            return Parse(streamReader, false);
+        }
+
+        /// <summary>
+        /// Reads one record per physical line, joining further lines while a quoted value is
+        /// unclosed; values are not trimmed except before a quote.
+        /// </summary>
+        public static DataTable Parse(StreamReader streamReader, bool hasHeader)
+        {
+            var table = new DataTable();
+            int LineNumber = 0;
+            while (!streamReader.EndOfStream)
+            {
+                var line = streamReader.ReadLine();
+                var values = new List<string>();
+                int Index = -1;
+
+                while (line.Length > 0)
+                {
+                    var isContinue = false;
+
+                    if (line.TrimStart(null).StartsWith("\""))
+                    {
+                        line = line.TrimStart(null);
+                        var EndIndex = line.IndexOf("\"", 1);
+                        // A doubled quote inside a quoted value is skipped over as an escaped
+                        // quote, but is left doubled in the stored value.
+                        while (EndIndex > -1 && EndIndex + 1 < line.Length && line.Substring(EndIndex + 1, 1) == "\"")
+                        {
+                            EndIndex = line.IndexOf("\"", EndIndex + 2);
+                        }
+
+                        // No closing quote yet, so the next line is appended and the same value is
+                        // scanned again.
+                        if (EndIndex < 0) // Means: This value is expect to expand on next lines 
+                        {
+                            isContinue = true;
+                            // At end of stream ReadLine returns null, which appends nothing, so an
+                            // unclosed quote keeps looping.
+                            line = line + Environment.NewLine + streamReader.ReadLine();
+                        }
+                        else
+                        {
+                            isContinue = false;
+                            // Text between the closing quote and the next comma is discarded.
+                            Index = line.IndexOf(",", EndIndex);
+
+                            values.Add(((line.Substring(1, EndIndex >= 1 ? EndIndex - 1 : 0))));
+                        }
+                    }
+                    else
+                    {
+                        isContinue = false;
+                        Index = line.IndexOf(",");
+
+                        values.Add((Index > -1 ? line.Substring(0, Index) : line));
+                    }
+
+                    if (!isContinue)
+                    {
+                        // A trailing comma leaves an empty line, so no empty final value is added;
+                        // "a,b," gives two values.
+                        line = Index > -1 ? line.Substring(Index + 1) : string.Empty;
+                    }
+                }
+
+                // Only the first line becomes column names, and only when hasHeader is true.
+                if (LineNumber == 0 && hasHeader != false) // That's for header line
+                {
+                    for (int i = 0; i < values.Count; i++)
+                    {
+                        table.Columns.Add(values[i]);
+                    }
+                }
+                else
+                {
+                    table.Rows.Add(values.ToArray());
+                }
+
+                LineNumber++;
+            }
+            return table;
+        }
+
+        public static DataTable Parse(string path)
+        {
+            return Parse(path, false);
+        }
+
+        public static DataTable Parse(string path, bool hasHeader)
+        {
+            using (StreamReader streamReader = File.OpenText(path))
+            {
+                return Parse(streamReader, hasHeader);
+            }
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using System.Windows.Controls;
+using Microsoft.Phone.Controls;
+using Microsoft.Phone.Shell;
+using ToxicProducts.Resources;
+
+namespace ToxicProducts
+{
+    public partial class HelpPage : PhoneApplicationPage
+    {
+        /// <summary>
+        /// Static help content; no code-behind logic.
+        /// </summary>
+        public HelpPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
