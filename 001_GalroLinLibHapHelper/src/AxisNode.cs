@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.XPath;
-using GalroLin.Lib.XPathParser;
+using CodePlex.XPathParser;
 namespace GalroLin.Lib.HapHelper
 {
 	/// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using HtmlAgilityPack;
-using GalroLin.Lib.XPathParser;
+using CodePlex.XPathParser;
 namespace GalroLin.Lib.HapHelper
 {
 	public static class HapExtensions

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Web;
 using HtmlAgilityPack;
 
 namespace GalroLin.Lib.HapHelper

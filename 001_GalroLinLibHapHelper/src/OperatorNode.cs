@@ -1,4 +1,4 @@
-using GalroLin.Lib.XPathParser;
+using CodePlex.XPathParser;
 using System;
 using System.Collections.Generic;
 using System.Linq;
