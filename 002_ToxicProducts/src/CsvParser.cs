@@ -17,7 +17,7 @@ namespace ToxicProducts
         /// </summary>
         public static DataTable Parse(StreamReader streamReader, bool hasHeader)
         {
-            var table = new DataTable();
+            var table = new DataTable { Columns = new System.Collections.ObjectModel.ObservableCollection<string>(), Rows = new System.Collections.ObjectModel.ObservableCollection<string[]>() };
             int LineNumber = 0;
             while (!streamReader.EndOfStream)
             {

@@ -148,10 +148,10 @@ namespace ToxicProducts
                     double? devHazard = ParseWeirdGraph(doc.DocumentNode, ConfigBase<Config>.Current.DevelopmentalHazardXPath);
                     double? allergiesHazard = ParseWeirdGraph(doc.DocumentNode, ConfigBase<Config>.Current.AllergiesHazardXPath);
 
-                    string lowConcernsLevel = NullIfNoNodes(doc.DocumentNode.SelectNodes(ConfigBase<Config>.Current.LowConcernsXPath));
+                    string lowConcernsLevel = NullIfNoNodes(HapExtensions.SelectNodes(doc.DocumentNode, ConfigBase<Config>.Current.LowConcernsXPath));
 
-                    string moderateConcernsLevel = NullIfNoNodes(doc.DocumentNode.SelectNodes(ConfigBase<Config>.Current.ModerateConcernsXPath));
-                    string highConcernsLevel = NullIfNoNodes(doc.DocumentNode.SelectNodes(ConfigBase<Config>.Current.HighConcernsXPath));
+                    string moderateConcernsLevel = NullIfNoNodes(HapExtensions.SelectNodes(doc.DocumentNode, ConfigBase<Config>.Current.ModerateConcernsXPath));
+                    string highConcernsLevel = NullIfNoNodes(HapExtensions.SelectNodes(doc.DocumentNode, ConfigBase<Config>.Current.HighConcernsXPath));
 
                     // Details are set only when all four scores were found; missing concern levels
                     // stay null and are allowed.
@@ -210,7 +210,7 @@ namespace ToxicProducts
         /// </summary>
         private double? ParseWeirdGraph(HtmlNode htmlNode, string xpath)
         {
-            IEnumerable<HtmlAbstractor> nodes = htmlNode.SelectNodes(xpath);
+            IEnumerable<HtmlAbstractor> nodes = HapExtensions.SelectNodes(htmlNode, xpath);
 
             HtmlNumberAbstractor widthNode = nodes.OfType<HtmlNumberAbstractor>().FirstOrDefault();
 

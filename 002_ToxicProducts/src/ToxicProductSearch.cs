@@ -52,10 +52,10 @@ namespace ToxicProducts
                     HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
                     doc.LoadHtml(result);
 
-                    // SelectNodes here can return null when nothing matches, which would fail in
-                    // the loop below and surface as the exception.
-                    nodes = doc.DocumentNode.SelectNodes(ConfigBase<Config>.Current.SearchResultsXPath);
-                    var nextPageNode = doc.DocumentNode.SelectNodes(ConfigBase<Config>.Current.SearchResultNextLinkXPath).FirstOrDefault();
+                    // SelectNodes gives an empty sequence when nothing matches, so a page without
+                    // results lists no products.
+                    nodes = HapExtensions.SelectNodes(doc.DocumentNode, ConfigBase<Config>.Current.SearchResultsXPath);
+                    var nextPageNode = HapExtensions.SelectNodes(doc.DocumentNode, ConfigBase<Config>.Current.SearchResultNextLinkXPath).FirstOrDefault();
 
                     if (nextPageNode != null)
                     {
@@ -124,11 +124,11 @@ namespace ToxicProducts
 
         ProductInfo ProductInfoFromNode(HtmlElementAbstractor node)
         {
-            var name = GetValueOrEmpty(node.Element.SelectNodes(ConfigBase<Config>.Current.ProductInfoNameXPath).FirstOrDefault());
-            var id = GetValueOrEmpty(node.Element.SelectNodes(ConfigBase<Config>.Current.ProductInfoIdXPath).FirstOrDefault());
-            var productImage = GetValueOrEmpty(node.Element.SelectNodes(ConfigBase<Config>.Current.ProductInfoImageXPath).FirstOrDefault());
-            var toxicity = GetValueOrEmpty(node.Element.SelectNodes(ConfigBase<Config>.Current.ProductToxicityLevelFromListXPath).FirstOrDefault());
-            var dataScore = node.Element.SelectNodes(ConfigBase<Config>.Current.ProductInfoDataScoreXPath).FirstOrDefault();
+            var name = GetValueOrEmpty(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoNameXPath).FirstOrDefault());
+            var id = GetValueOrEmpty(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoIdXPath).FirstOrDefault());
+            var productImage = GetValueOrEmpty(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoImageXPath).FirstOrDefault());
+            var toxicity = GetValueOrEmpty(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductToxicityLevelFromListXPath).FirstOrDefault());
+            var dataScore = HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoDataScoreXPath).FirstOrDefault();
 
             ProductInfo info = null;
             int tox;

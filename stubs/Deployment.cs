@@ -1,0 +1,54 @@
+// Stand-in for Silverlight's System.Windows.Deployment and its Dispatcher: one UI thread that runs
+// what BeginInvoke queues, in order.
+using System.Collections.Concurrent;
+using System.Threading;
+
+namespace System.Windows
+{
+    public class Deployment
+    {
+        static readonly Deployment s_current = new Deployment();
+
+        public static Deployment Current
+        {
+            get { return s_current; }
+        }
+
+        public Dispatcher Dispatcher { get; private set; }
+
+        Deployment()
+        {
+            Dispatcher = new Dispatcher();
+        }
+    }
+
+    public class Dispatcher
+    {
+        readonly BlockingCollection<Action> m_queue = new BlockingCollection<Action>();
+        readonly Thread m_thread;
+
+        internal Dispatcher()
+        {
+            m_thread = new Thread(Run) { IsBackground = true, Name = "UI thread" };
+            m_thread.Start();
+        }
+
+        public bool CheckAccess()
+        {
+            return Thread.CurrentThread == m_thread;
+        }
+
+        public void BeginInvoke(Action action)
+        {
+            m_queue.Add(action);
+        }
+
+        void Run()
+        {
+            foreach (var action in m_queue.GetConsumingEnumerable())
+            {
+                action();
+            }
+        }
+    }
+}

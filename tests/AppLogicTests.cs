@@ -1,0 +1,77 @@
+using System.IO;
+using System.IO.IsolatedStorage;
+using System.Text;
+using Microsoft.Phone.Marketplace;
+using ToxicProducts;
+using Xunit;
+
+// The app's settings, the message box and the licence are one per process, as on the phone.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    public class AppLogicTests
+    {
+        [Fact]
+        public void AStoredSettingBeatsTheServerAttributeDefault()
+        {
+            var settings = IsolatedStorageSettings.ApplicationSettings;
+            settings.Remove("SearchUri");
+            settings.Remove("PopUpRateQuestionOverride");
+
+            Assert.Equal("http://www.ewg.org/skindeep/search.php?query={0:ue}", Config.Current.SearchUri);
+            // Read by property name, though the attribute's own key is AllowRateQuestionOverride.
+            Assert.True(Config.Current.PopupRateQUestion);
+
+            Config.Current.SearchUri = "http://127.0.0.1:1/search?q={0:ue}";
+            Config.Current.PopUpRateQuestionOverride = "0";
+            Assert.Equal("http://127.0.0.1:1/search?q={0:ue}", Config.Current.SearchUri);
+            Assert.False(Config.Current.PopupRateQUestion);
+
+            settings.Remove("SearchUri");
+            settings.Remove("PopUpRateQuestionOverride");
+        }
+
+        [Fact]
+        public void TheTrialShowsFiveProductPages()
+        {
+            Assert.True(Config.Current.IsTrial);
+            Config.Current.ProductPageViews = 4;
+            Assert.True(Config.Current.ShowProductPage);
+            Config.Current.ProductPageViews = 5;
+            Assert.False(Config.Current.ShowProductPage);
+
+            LicenseInformation.SetTrialForTest(false);
+            try
+            {
+                Assert.False(Config.Current.IsTrial);
+                Assert.True(Config.Current.ShowProductPage);
+            }
+            finally
+            {
+                LicenseInformation.SetTrialForTest(true);
+                IsolatedStorageSettings.ApplicationSettings.Remove("ProductPageViews");
+            }
+        }
+
+        [Fact]
+        public void AFreshInstallGetsAnIdOnceAndASupportCodeFromIt()
+        {
+            var id = Config.Current.InstallId;
+            Assert.False(string.IsNullOrEmpty(id));
+            Assert.Equal(id.Substring(0, 8).ToUpperInvariant(), Config.Current.SupportCode);
+        }
+
+        [Fact]
+        public void CsvParserReadsHeaderQuotedCommasAndValuesOverTwoLines()
+        {
+            var csv = "name,upc\n\"Rose, Honey\",123\n\"two\nlines\",456\n";
+            var table = CsvParser.Parse(new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(csv))), true);
+
+            Assert.Equal(new[] { "name", "upc" }, table.Columns);
+            Assert.Equal(2, table.Rows.Count);
+            Assert.Equal(new[] { "Rose, Honey", "123" }, table.Rows[0]);
+            Assert.Equal("two" + System.Environment.NewLine + "lines", table.Rows[1][0]);
+        }
+    }
+}
