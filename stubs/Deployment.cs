@@ -1,5 +1,6 @@
 // Stand-in for Silverlight's System.Windows.Deployment and its Dispatcher: one UI thread that runs
-// what BeginInvoke queues, in order.
+// what BeginInvoke queues, in order. An exception that escapes an action is written to the error
+// output, where the phone would raise Application.UnhandledException.
 using System.Collections.Concurrent;
 using System.Threading;
 
@@ -47,7 +48,14 @@ namespace System.Windows
         {
             foreach (var action in m_queue.GetConsumingEnumerable())
             {
-                action();
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("Unhandled exception on the UI thread: " + e);
+                }
             }
         }
     }

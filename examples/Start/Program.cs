@@ -1,0 +1,82 @@
+using System;
+using System.Linq;
+using GalroLin.Lib;
+using ToxicProducts;
+using ToxicProducts.ViewModel;
+
+namespace Start
+{
+    /// <summary>
+    /// Does the phone's part for searching products and showing one's details, on the UI thread:
+    /// Start SERVER QUERY. SERVER is where the site's stand-in runs, such as http://127.0.0.1:5080.
+    /// </summary>
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length != 2)
+            {
+                Console.Error.WriteLine("usage: Start SERVER QUERY");
+                return 2;
+            }
+
+            var server = args[0].TrimEnd('/');
+            Config.Current.SearchUri = server + "/skindeep/search.php?query={0:ue}";
+            Config.Current.ProductPageUri = server + "{0}";
+
+            return Search(args[1]) ? 0 : 1;
+        }
+
+        static bool Search(string query)
+        {
+            var controller = UiThread.Run(() => new SearchController(new SearchResult()) { SearchQuery = query });
+            UiThread.Run(() => { controller.SearchAsync(); return 0; });
+            UiThread.WaitWhile(() => controller.Loading);
+            while (UiThread.Run(() => !controller.ErrorSearch && controller.SearchResult.NextPage != null))
+            {
+                UiThread.Run(() => { controller.GetMoreAsync(); return 0; });
+                UiThread.WaitWhile(() => controller.Loading);
+            }
+
+            var products = UiThread.Run(() => controller.SearchResult.ProductCollection.ToArray());
+            Console.WriteLine("Search \"{0}\": {1} product(s){2}", controller.SearchQuery, products.Length,
+                controller.ErrorSearch ? ", the search failed" : controller.EmptySearch ? ", nothing found" : "");
+            foreach (var p in products)
+            {
+                Console.WriteLine("  {0} (toxicity {1}, data {2})", p.Name, p.Toxicity, p.DataQuality);
+            }
+            if (products.Length == 0)
+            {
+                return !controller.ErrorSearch;
+            }
+            return ShowProduct(products[0]);
+        }
+
+        static bool ShowProduct(ProductInfo product)
+        {
+            var controller = UiThread.Run(() => new ProductInfoController(product));
+            // Reading ProductInfo starts the download, as the page's bindings do.
+            UiThread.Run(() => controller.ProductInfo);
+            UiThread.WaitWhile(() => controller.Loading);
+
+            Console.WriteLine("Product: {0}", product.Name);
+            var details = UiThread.Run(() => controller.ProductInfo.ProductDetails);
+            if (UiThread.Run(() => controller.Error) || details == null)
+            {
+                Console.WriteLine("  could not read the product's page");
+                return false;
+            }
+            if (!UiThread.Run(() => Config.Current.ShowProductPage))
+            {
+                Console.WriteLine("  the trial shows no more product details: buy the app to see them");
+                return true;
+            }
+            Console.WriteLine("  overall hazard {0}, cancer {1}, developmental {2}, allergies {3}",
+                details.OverallHazard, details.CancerHazard, details.DevelopmentalHazard, details.AllergiesHazard);
+            Console.WriteLine("  low concerns: {0}", details.LowConcerns);
+            Console.WriteLine("  moderate concerns: {0}", details.ModerateConcerns);
+            Console.WriteLine("  high concerns: {0}", details.HighConcerns);
+            return true;
+        }
+    }
+}
