@@ -1,5 +1,6 @@
 // Stand-in for Silverlight's System.Windows.Deployment and its Dispatcher: one UI thread that runs
-// what BeginInvoke queues, in order. An exception that escapes an action is written to the error
+// what BeginInvoke queues, in order, with a SynchronizationContext that posts to it, so that what
+// completes "on the calling thread" (the WCF proxies' events) comes back to it. An exception that escapes an action is written to the error
 // output, where the phone would raise Application.UnhandledException.
 using System.Collections.Concurrent;
 using System.Threading;
@@ -46,6 +47,7 @@ namespace System.Windows
 
         void Run()
         {
+            SynchronizationContext.SetSynchronizationContext(new DispatcherSynchronizationContext(this));
             foreach (var action in m_queue.GetConsumingEnumerable())
             {
                 try
@@ -57,6 +59,21 @@ namespace System.Windows
                     Console.Error.WriteLine("Unhandled exception on the UI thread: " + e);
                 }
             }
+        }
+    }
+
+    class DispatcherSynchronizationContext : SynchronizationContext
+    {
+        readonly Dispatcher m_dispatcher;
+
+        public DispatcherSynchronizationContext(Dispatcher dispatcher)
+        {
+            m_dispatcher = dispatcher;
+        }
+
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            m_dispatcher.BeginInvoke(() => d(state));
         }
     }
 }

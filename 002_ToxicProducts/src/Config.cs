@@ -464,6 +464,22 @@ namespace ToxicProducts
         }
 
         /// <summary>
+        /// The address of the UPC lookup SOAP service.
+        /// </summary>
+        [ServerConfigProperty("SearchUpcServiceUri", "http://www.searchupc.com/service/UPCSearch.asmx")]
+        public string SearchUpcServiceUri
+        {
+            get { return ConfigInfra.GetWithDefault<string>("SearchUpcServiceUri", ValueFromServerAttribute("SearchUpcServiceUri")); }
+            set
+            {
+                if (SearchUpcServiceUri != value)
+                {
+                    ConfigInfra.Set("SearchUpcServiceUri", value);
+                }
+            }
+        }
+
+        /// <summary>
         /// "{0}" receives the site-relative product link taken from ProductInfoIdXPath.
         /// </summary>
         [ServerConfigProperty("ProductPageUri", "http://www.ewg.org{0}")]

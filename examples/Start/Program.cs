@@ -1,30 +1,65 @@
 using System;
 using System.Linq;
+using System.Threading;
 using GalroLin.Lib;
 using ToxicProducts;
+using ToxicProducts.ProductSearch;
 using ToxicProducts.ViewModel;
 
 namespace Start
 {
     /// <summary>
     /// Does the phone's part for searching products and showing one's details, on the UI thread:
-    /// Start SERVER QUERY. SERVER is where the site's stand-in runs, such as http://127.0.0.1:5080.
+    /// Start SERVER QUERY, or Start SERVER --upc CODE to look a scanned code up and search the first
+    /// name found. SERVER is where the servers' stand-ins run, such as http://127.0.0.1:5080.
     /// </summary>
     public static class Program
     {
         public static int Main(string[] args)
         {
-            if (args.Length != 2)
+            if (args.Length != 2 && !(args.Length == 3 && args[1] == "--upc"))
             {
-                Console.Error.WriteLine("usage: Start SERVER QUERY");
+                Console.Error.WriteLine("usage: Start SERVER QUERY | Start SERVER --upc CODE");
                 return 2;
             }
 
             var server = args[0].TrimEnd('/');
             Config.Current.SearchUri = server + "/skindeep/search.php?query={0:ue}";
             Config.Current.ProductPageUri = server + "{0}";
+            Config.Current.SearchUpcServiceUri = server + "/service/UPCSearch.asmx";
 
-            return Search(args[1]) ? 0 : 1;
+            return (args.Length == 3 ? LookUp(args[2]) : Search(args[1])) ? 0 : 1;
+        }
+
+        /// <summary>
+        /// What the scanner page does with a code, then the search page with the name chosen.
+        /// </summary>
+        static bool LookUp(string code)
+        {
+            SearchCompleteEventArgs result = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                UiThread.Run(() =>
+                {
+                    var search = new SearchUpcCom();
+                    search.SearchComplete += (sender, e) => { result = e; done.Set(); };
+                    search.SearchAsync(code);
+                    return 0;
+                });
+                done.Wait(TimeSpan.FromSeconds(60));
+            }
+
+            if (result == null || result.Exception != null)
+            {
+                Console.WriteLine("Code {0}: the lookup failed{1}", code, result == null ? "" : ": " + result.Exception.Message);
+                return false;
+            }
+            Console.WriteLine("Code {0}: {1} name(s)", code, result.Products.Length);
+            foreach (var p in result.Products)
+            {
+                Console.WriteLine("  {0}", p.Name);
+            }
+            return result.Products.Length == 0 || Search(result.Products[0].Name);
         }
 
         static bool Search(string query)

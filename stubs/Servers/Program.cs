@@ -3,6 +3,8 @@
 using System;
 using System.IO;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using SoapCore;
 
 namespace Servers
 {
@@ -12,8 +14,11 @@ namespace Servers
         {
             var data = Path.Combine(AppContext.BaseDirectory, "data");
             var builder = WebApplication.CreateBuilder(args);
+            builder.Services.AddSoapCore();
+            builder.Services.AddSingleton(new UpcSearchStandIn(Path.Combine(data, "upc.csv")));
             var app = builder.Build();
             new SiteStandIn(Path.Combine(data, "catalogue.txt")).Map(app);
+            ((IApplicationBuilder)app).UseSoapEndpoint<UpcSearchStandIn>("/service/UPCSearch.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             return app;
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.IO;
+using System.ServiceModel;
 using GalroLin.Lib;
 using ToxicProducts.SearchUpc;
 
@@ -11,7 +12,7 @@ namespace ToxicProducts.ProductSearch
     {
         public override void SearchAsync(string upc)
         {
-            var client = new UPCSearchSoapClient();
+            var client = new UPCSearchSoapClient(new BasicHttpBinding(), new EndpointAddress(ConfigBase<Config>.Current.SearchUpcServiceUri));
             client.GetProductCompleted += Client_GetProductCompleted;
             client.GetProductAsync(upc, ConfigBase<Config>.Current.SearcUPCAccessToken);
         }

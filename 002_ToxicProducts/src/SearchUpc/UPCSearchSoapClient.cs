@@ -77,6 +77,7 @@ namespace ToxicProducts.SearchUpc {
         public UPCSearchSoapClient() {
         }
         
+#if SILVERLIGHT
         public UPCSearchSoapClient(string endpointConfigurationName) : 
                 base(endpointConfigurationName) {
         }
@@ -89,6 +90,7 @@ namespace ToxicProducts.SearchUpc {
                 base(endpointConfigurationName, remoteAddress) {
         }
         
+#endif
         public UPCSearchSoapClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress) {
         }
