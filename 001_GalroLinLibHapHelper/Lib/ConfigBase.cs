@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using GalroLin.Lib.Proxies.GalroLinService;
 
 namespace GalroLin.Lib
 {
@@ -68,6 +70,29 @@ namespace GalroLin.Lib
 			var property = typeof(T).GetProperty(propertyName);
 			var attribute = (ServerConfigPropertyAttribute)Attribute.GetCustomAttribute(property, typeof(ServerConfigPropertyAttribute));
 			return attribute.DefaultValue;
+		}
+
+		/// <summary>
+		/// Each property whose [ServerConfigProperty] name the server sent is set through the
+		/// property, so the value lands under the property's own storage key.
+		/// </summary>
+		public void UpdateFromServer(IEnumerable<ConfigProperty> configProperties)
+		{
+			if (configProperties == null)
+			{
+				return;
+			}
+			foreach (var configProperty in configProperties)
+			{
+				foreach (var property in typeof(T).GetProperties())
+				{
+					var attribute = (ServerConfigPropertyAttribute)Attribute.GetCustomAttribute(property, typeof(ServerConfigPropertyAttribute));
+					if (attribute != null && attribute.Name == configProperty.Name)
+					{
+						property.SetValue(this, configProperty.Value, null);
+					}
+				}
+			}
 		}
 
 		protected void NotifyPropertyChanged(string propertyName)

@@ -3,6 +3,7 @@
 using System;
 using System.IO;
 using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Http;
 using Microsoft.Extensions.DependencyInjection;
 using SoapCore;
 
@@ -16,9 +17,12 @@ namespace Servers
             var builder = WebApplication.CreateBuilder(args);
             builder.Services.AddSoapCore();
             builder.Services.AddSingleton(new UpcSearchStandIn(Path.Combine(data, "upc.csv")));
+            builder.Services.AddHttpContextAccessor();
+            builder.Services.AddSingleton(x => new GalroLinServiceStandIn(Path.Combine(data, "service.txt"), x.GetRequiredService<IHttpContextAccessor>()));
             var app = builder.Build();
             new SiteStandIn(Path.Combine(data, "catalogue.txt")).Map(app);
             ((IApplicationBuilder)app).UseSoapEndpoint<UpcSearchStandIn>("/service/UPCSearch.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
+            ((IApplicationBuilder)app).UseSoapEndpoint<GalroLinServiceStandIn>("/GalroLinService.svc", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
             return app;
         }
 
