@@ -27,7 +27,15 @@ namespace ToxicProducts
 
         public App()
         {
+            // Global handler for uncaught exceptions.
+            UnhandledException += Application_UnhandledException;
+
             InitializeComponent();
+
+            InitializePhoneApplication();
+
+            ReviewNag = new Nag();
+            Scheduler = new Scheduler();
         }
 
         public static new App Current

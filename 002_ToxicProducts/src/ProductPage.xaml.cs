@@ -7,7 +7,6 @@ using Microsoft.Phone.Shell;
 using HtmlAgilityPack;
 using GalroLin.Lib;
 using GalroLin.Lib.Events;
-using ToxicProducts.Resources;
 using GalroLin.Lib.HapHelper;
 using ToxicProducts.ViewModel;
 using GalroLin.Shared.Events;
