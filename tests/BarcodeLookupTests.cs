@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using Start;
 using ToxicProducts;
 using ToxicProducts.ProductSearch;
@@ -13,18 +12,8 @@ namespace Tests
         static SearchCompleteEventArgs LookUp(string serviceUri, string code)
         {
             Config.Current.SearchUpcServiceUri = serviceUri;
-            SearchCompleteEventArgs result = null;
-            using (var done = new ManualResetEventSlim())
-            {
-                UiThread.Run(() =>
-                {
-                    var search = new SearchUpcCom();
-                    search.SearchComplete += (sender, e) => { result = e; done.Set(); };
-                    search.SearchAsync(code);
-                    return 0;
-                });
-                Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
-            }
+            var result = Program.StartLookUp(code);
+            Assert.NotNull(result);
             return result;
         }
 

@@ -20,18 +20,16 @@ namespace Tests
 
         static SearchController Search(string query)
         {
-            var controller = UiThread.Run(() => new SearchController(new SearchResult()) { SearchQuery = query });
-            UiThread.Run(() => { controller.SearchAsync(); return 0; });
-            UiThread.WaitWhile(() => controller.Loading);
-            return controller;
+            return Program.StartSearch(query);
         }
 
+        /// <summary>
+        /// The page's bindings read ProductInfo again and again; one download serves them all.
+        /// </summary>
         static ProductInfoController OpenProduct(ProductInfo product)
         {
-            var controller = UiThread.Run(() => new ProductInfoController(product));
+            var controller = Program.OpenProduct(product);
             UiThread.Run(() => controller.ProductInfo);
-            UiThread.Run(() => controller.ProductInfo);
-            UiThread.WaitWhile(() => controller.Loading);
             return controller;
         }
 

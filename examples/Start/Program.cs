@@ -36,19 +36,7 @@ namespace Start
         /// </summary>
         static bool LookUp(string code)
         {
-            SearchCompleteEventArgs result = null;
-            using (var done = new ManualResetEventSlim())
-            {
-                UiThread.Run(() =>
-                {
-                    var search = new SearchUpcCom();
-                    search.SearchComplete += (sender, e) => { result = e; done.Set(); };
-                    search.SearchAsync(code);
-                    return 0;
-                });
-                done.Wait(TimeSpan.FromSeconds(60));
-            }
-
+            var result = StartLookUp(code);
             if (result == null || result.Exception != null)
             {
                 Console.WriteLine("Code {0}: the lookup failed{1}", code, result == null ? "" : ": " + result.Exception.Message);
@@ -64,9 +52,7 @@ namespace Start
 
         static bool Search(string query)
         {
-            var controller = UiThread.Run(() => new SearchController(new SearchResult()) { SearchQuery = query });
-            UiThread.Run(() => { controller.SearchAsync(); return 0; });
-            UiThread.WaitWhile(() => controller.Loading);
+            var controller = StartSearch(query);
             while (UiThread.Run(() => !controller.ErrorSearch && controller.SearchResult.NextPage != null))
             {
                 UiThread.Run(() => { controller.GetMoreAsync(); return 0; });
@@ -89,10 +75,7 @@ namespace Start
 
         static bool ShowProduct(ProductInfo product)
         {
-            var controller = UiThread.Run(() => new ProductInfoController(product));
-            // Reading ProductInfo starts the download, as the page's bindings do.
-            UiThread.Run(() => controller.ProductInfo);
-            UiThread.WaitWhile(() => controller.Loading);
+            var controller = OpenProduct(product);
 
             Console.WriteLine("Product: {0}", product.Name);
             var details = UiThread.Run(() => controller.ProductInfo.ProductDetails);
@@ -112,6 +95,48 @@ namespace Start
             Console.WriteLine("  moderate concerns: {0}", details.ModerateConcerns);
             Console.WriteLine("  high concerns: {0}", details.HighConcerns);
             return true;
+        }
+
+        /// <summary>
+        /// The scanner page's lookup of a code; null if no answer came within a minute.
+        /// </summary>
+        public static SearchCompleteEventArgs StartLookUp(string code)
+        {
+            SearchCompleteEventArgs result = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                UiThread.Run(() =>
+                {
+                    var search = new SearchUpcCom();
+                    search.SearchComplete += (sender, e) => { result = e; done.Set(); };
+                    search.SearchAsync(code);
+                    return 0;
+                });
+                done.Wait(TimeSpan.FromSeconds(60));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The search page's search, up to its first page of results.
+        /// </summary>
+        public static SearchController StartSearch(string query)
+        {
+            var controller = UiThread.Run(() => new SearchController(new SearchResult()) { SearchQuery = query });
+            UiThread.Run(() => { controller.SearchAsync(); return 0; });
+            UiThread.WaitWhile(() => controller.Loading);
+            return controller;
+        }
+
+        /// <summary>
+        /// The product page: reading ProductInfo starts the download, as the page's bindings do.
+        /// </summary>
+        public static ProductInfoController OpenProduct(ProductInfo product)
+        {
+            var controller = UiThread.Run(() => new ProductInfoController(product));
+            UiThread.Run(() => controller.ProductInfo);
+            UiThread.WaitWhile(() => controller.Loading);
+            return controller;
         }
     }
 }
