@@ -35,11 +35,6 @@ namespace System.Windows
             m_thread.Start();
         }
 
-        public bool CheckAccess()
-        {
-            return Thread.CurrentThread == m_thread;
-        }
-
         public void BeginInvoke(Action action)
         {
             m_queue.Add(action);
