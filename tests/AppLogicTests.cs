@@ -63,15 +63,19 @@ namespace Tests
         }
 
         [Fact]
-        public void CsvParserReadsHeaderQuotedCommasAndValuesOverTwoLines()
+        public void CsvParserReadsHeaderQuotedCommasQuotesAndValuesOverLines()
         {
-            var csv = "name,upc\n\"Rose, Honey\",123\n\"two\nlines\",456\n";
-            var table = CsvParser.Parse(new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(csv))), true);
+            var csv = "name,upc\n\"Rose, Honey\",123\n\"two\nlines\",456\n\"say \"\"hi\"\"\",789\n\"open to the end";
+            var parse = System.Threading.Tasks.Task.Run(() => CsvParser.Parse(new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(csv))), true));
+            Assert.True(parse.Wait(System.TimeSpan.FromSeconds(10)), "the parser did not come to the end of the file");
+            var table = parse.Result;
 
             Assert.Equal(new[] { "name", "upc" }, table.Columns);
-            Assert.Equal(2, table.Rows.Count);
+            Assert.Equal(4, table.Rows.Count);
             Assert.Equal(new[] { "Rose, Honey", "123" }, table.Rows[0]);
             Assert.Equal("two" + System.Environment.NewLine + "lines", table.Rows[1][0]);
+            Assert.Equal(new[] { "say \"hi\"", "789" }, table.Rows[2]);
+            Assert.Equal(new[] { "open to the end" }, table.Rows[3]);
         }
     }
 }

@@ -21,16 +21,16 @@ namespace Tests
         }
 
         [Fact]
-        public void AnEan13HeldUpToThePortraitCameraDecodes()
+        public void AnEan13AcrossThePreviewDecodes()
         {
             var modules = new ZXing.OneD.EAN13Writer().encode("5901234123457");
             var luminance = new PhotoCameraLuminanceSource(Width, Height);
-            // The landscape buffer's rows are the portrait view's columns: the bars lie across it.
-            for (int y = 0; y < Height; y++)
+            // The bars run down the buffer, so each row crosses them all.
+            for (int x = 0; x < Width; x++)
             {
-                int module = (y - 40) / 3;
-                bool black = y >= 40 && module < modules.Length && modules[module];
-                for (int x = 0; x < Width; x++)
+                int module = (x - 40) / 3;
+                bool black = x >= 40 && module < modules.Length && modules[module];
+                for (int y = 0; y < Height; y++)
                     luminance.PreviewBufferY[y * Width + x] = black ? (byte)20 : (byte)230;
             }
 

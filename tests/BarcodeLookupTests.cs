@@ -1,5 +1,9 @@
 using System;
 using System.Linq;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Servers;
+using SoapCore;
 using Start;
 using ToxicProducts;
 using ToxicProducts.ProductSearch;
@@ -24,6 +28,39 @@ namespace Tests
 
             Assert.Null(result.Exception);
             Assert.Equal(new[] { "Rose & Honey Body Lotion", "Rose Honey Lotion 8 oz" }, result.Products.Select(p => p.Name));
+        }
+
+        /// <summary>
+        /// A service whose answer holds, beside a product, a blank line and a line of plain text.
+        /// </summary>
+        public class PlainLinesService : IUpcSearch
+        {
+            public string GetProduct(string upc, string accesstoken)
+            {
+                return "\"productname\",\"storename\"\n\"Lavender Bar Soap\",\"Corner Pharmacy\"\n\nNo more products for " + upc;
+            }
+        }
+
+        [Fact]
+        public void LinesWithoutAQuotedNameAreNoProducts()
+        {
+            var builder = WebApplication.CreateBuilder(new[] { "--urls", "http://127.0.0.1:0" });
+            builder.Services.AddSoapCore();
+            builder.Services.AddSingleton<PlainLinesService>();
+            var app = builder.Build();
+            ((IApplicationBuilder)app).UseSoapEndpoint<PlainLinesService>("/service/UPCSearch.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
+            app.StartAsync().Wait();
+            try
+            {
+                var result = LookUp(app.Urls.First() + "/service/UPCSearch.asmx", "036000291452");
+
+                Assert.Null(result.Exception);
+                Assert.Equal(new[] { "Lavender Bar Soap" }, result.Products.Select(p => p.Name));
+            }
+            finally
+            {
+                app.StopAsync().Wait();
+            }
         }
 
         [Fact]

@@ -101,13 +101,16 @@ namespace Tests
         }
 
         [Fact]
-        public void AProductPageThatCannotBeReadIsAnError()
+        public void AProductPageThatCannotBeReadOrLacksAScoreIsAnError()
         {
             Config.Current.ProductPageViews = 0;
-            var controller = OpenProduct(new ProductInfo { Id = "/skindeep/product/999", Name = "Gone" });
+            foreach (var id in new[] { "/skindeep/product/999", "/skindeep/product/107" })
+            {
+                var controller = OpenProduct(new ProductInfo { Id = id, Name = id });
 
-            Assert.True(controller.Error);
-            Assert.Null(controller.ProductInfo.ProductDetails);
+                Assert.True(controller.Error);
+                Assert.Null(controller.ProductInfo.ProductDetails);
+            }
             Assert.Equal(0, Config.Current.ProductPageViews);
         }
     }

@@ -93,6 +93,9 @@ namespace Tests
             Assert.Equal("0", Select("se-contextchange(//a, if(.='None', 1, if(.='Limited', 2, 0)))").Single().Value);
             Assert.Equal("skin", Select("substring(//tr[contains(.,'Other LOW concerns')], 24)").Single().Value);
             Assert.Equal("lo", Select("substring('hello', 3, 5)").Single().Value);
+            // A start outside the string is clamped into it, as substring's is.
+            Assert.Equal("-1", Select("se-stringindexof('abc', 'c', 9)").Single().Value);
+            Assert.Equal("2", Select("se-stringindexof('abc', 'c', -1)").Single().Value);
             Assert.Equal("0", Select("number('1,000')").Single().Value);
             Assert.Throws<InvalidFunctionParametersException>(() => Select("if(1, 2)"));
         }

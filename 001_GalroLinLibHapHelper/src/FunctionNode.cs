@@ -314,8 +314,11 @@ namespace GalroLin.Lib.HapHelper
                 else if (arg3 is HtmlNumberAbstractor)
                 {
                     HtmlNumberAbstractor arg3Num = (HtmlNumberAbstractor)arg3;
-                    // The number is truncated toward zero, so 2.9 starts the search at 2.
-                    val = arg1.Value.IndexOf(arg2.Value, (int)arg3Num.Number);
+                    // The number is truncated toward zero, so 2.9 starts the search at 2. It is
+                    // clamped into the string as substring's start is, so a start past the end
+                    // finds nothing and a negative one searches from 0.
+                    int start = Math.Min(Math.Max((int)arg3Num.Number, 0), arg1.Value.Length);
+                    val = arg1.Value.IndexOf(arg2.Value, start);
                 }
             }
             yield return new HtmlNumberAbstractor(val);
@@ -475,9 +478,12 @@ namespace GalroLin.Lib.HapHelper
                     HtmlNumberAbstractor arg3Num = (HtmlNumberAbstractor)arg3;
                     int length = (int)arg3Num.Number;
                     // The length is trimmed to the end of the string. For "hello" with start 3 and
-                    // length 5, the length becomes 2 and the result is "lo".
+                    // length 5, the length becomes 2 and the result is "lo". A negative length
+                    // becomes 0.
                     if (val + length > arg1.Value.Length)
                         length = arg1.Value.Length - val;
+                    if (length < 0)
+                        length = 0;
 
                     str = arg1.Value.Substring(val, length);
                 }

@@ -121,8 +121,10 @@ namespace ToxicProducts
 		private void Camera_AutoFocusCompleted(object sender, CameraOperationCompletedEventArgs e)
 		{
 			m_lastAutoFocus = DateTime.UtcNow;
-			// Try a decode right after focus completes, while the preview is most likely sharp.
-			TryFindBarcode();
+			// Try a decode right after focus completes, while the preview is most likely sharp. It
+			// runs on the UI thread, as the timer's decodes do, so the two never share the buffer
+			// and the reader at once.
+			Dispatcher.BeginInvoke(TryFindBarcode);
 		}
 
 		private void Camera_Initialized(object sender, CameraOperationCompletedEventArgs e)

@@ -34,10 +34,16 @@ namespace ToxicProducts
                         line = line.TrimStart(null);
                         var EndIndex = line.IndexOf("\"", 1);
                         // A doubled quote inside a quoted value is skipped over as an escaped
-                        // quote, but is left doubled in the stored value.
+                        // quote, and is stored as one quote.
                         while (EndIndex > -1 && EndIndex + 1 < line.Length && line.Substring(EndIndex + 1, 1) == "\"")
                         {
                             EndIndex = line.IndexOf("\"", EndIndex + 2);
+                        }
+
+                        // A value still open at the end of the stream runs to its end.
+                        if (EndIndex < 0 && streamReader.EndOfStream)
+                        {
+                            EndIndex = line.Length;
                         }
 
                         // No closing quote yet, so the next line is appended and the same value is
@@ -45,8 +51,6 @@ namespace ToxicProducts
                         if (EndIndex < 0) // Means: This value is expect to expand on next lines 
                         {
                             isContinue = true;
-                            // At end of stream ReadLine returns null, which appends nothing, so an
-                            // unclosed quote keeps looping.
                             line = line + Environment.NewLine + streamReader.ReadLine();
                         }
                         else
@@ -55,7 +59,7 @@ namespace ToxicProducts
                             // Text between the closing quote and the next comma is discarded.
                             Index = line.IndexOf(",", EndIndex);
 
-                            values.Add(((line.Substring(1, EndIndex >= 1 ? EndIndex - 1 : 0))));
+                            values.Add(((line.Substring(1, EndIndex >= 1 ? EndIndex - 1 : 0)).Replace("\"\"", "\"")));
                         }
                     }
                     else
@@ -68,8 +72,12 @@ namespace ToxicProducts
 
                     if (!isContinue)
                     {
-                        // A trailing comma leaves an empty line, so no empty final value is added;
-                        // "a,b," gives two values.
+                        // A trailing comma ends the record with an empty value; "a,b," gives three
+                        // values.
+                        if (Index > -1 && Index == line.Length - 1)
+                        {
+                            values.Add(string.Empty);
+                        }
                         line = Index > -1 ? line.Substring(Index + 1) : string.Empty;
                     }
                 }

@@ -33,10 +33,9 @@ namespace ToxicProducts
                 row = new sbyte[Width];
             }
 
-            // The loop runs over Height and indexes x * Width + y, reading a column of the buffer
-            // into row.
-            for (int x = 0; x < Height; x++)
-                row[x] = (sbyte)PreviewBufferY[x * Width + y];
+            // Copies row y of the row-major buffer into row.
+            for (int x = 0; x < Width; x++)
+                row[x] = (sbyte)PreviewBufferY[y * Width + x];
             return row;
         }
     }

@@ -153,8 +153,8 @@ namespace ToxicProducts
                     string moderateConcernsLevel = NullIfNoNodes(HapExtensions.SelectNodes(doc.DocumentNode, ConfigBase<Config>.Current.ModerateConcernsXPath));
                     string highConcernsLevel = NullIfNoNodes(HapExtensions.SelectNodes(doc.DocumentNode, ConfigBase<Config>.Current.HighConcernsXPath));
 
-                    // Details are set only when all four scores were found; missing concern levels
-                    // stay null and are allowed.
+                    // Details are set only when all four scores were found, else the page is an
+                    // error; missing concern levels stay null and are allowed.
                     if (overallHazard != null && cancerHazard != null && devHazard != null && allergiesHazard != null)
                     {
                         ViewModel.ProductDetails details = new ViewModel.ProductDetails()
@@ -172,6 +172,10 @@ namespace ToxicProducts
    
                         // Counted only on a successful parse, not on every page open.
                         ConfigBase<Config>.Current.ProductPageViews += 1;
+                    }
+                    else
+                    {
+                        error = true;
                     }
                 }
                 catch (Exception)
@@ -206,7 +210,7 @@ namespace ToxicProducts
 
         /// <summary>
         /// Returns the number of the first numeric node the XPath matches, or null when there is
-        /// none.
+        /// none or it is NaN, as the score queries give for a row missing from the page.
         /// </summary>
         private double? ParseWeirdGraph(HtmlNode htmlNode, string xpath)
         {
@@ -215,7 +219,7 @@ namespace ToxicProducts
             HtmlNumberAbstractor widthNode = nodes.OfType<HtmlNumberAbstractor>().FirstOrDefault();
 
             double? width = null;
-            if (widthNode != null)
+            if (widthNode != null && !double.IsNaN(widthNode.Number))
             {
                 width = widthNode.Number;
             }

@@ -1,5 +1,6 @@
 // Stand-in for the product database site: its search pages and product pages, computed from
-// data/catalogue.txt in the shape that the app's default XPath queries read.
+// data/catalogue.txt in the shape that the app's default XPath queries read. A score or concern
+// left empty there has no row on the product's page.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -78,7 +79,10 @@ namespace Servers
             var hazards = new[] { "Overall Hazard", "Cancer", "Developmental & reproductive toxicity", "Allergies & immunotoxicity" };
             for (int i = 0; i < hazards.Length; i++)
             {
-                html.AppendFormat("<tr><td><strong>{0}</strong></td><td><img src=\"/skindeep/images/bar.png?m=10&x={1}\"/></td></tr>", Enc(hazards[i]), p[5 + i]);
+                if (p[5 + i].Length > 0)
+                {
+                    html.AppendFormat("<tr><td><strong>{0}</strong></td><td><img src=\"/skindeep/images/bar.png?m=10&x={1}\"/></td></tr>", Enc(hazards[i]), p[5 + i]);
+                }
             }
             var concerns = new[] { "LOW", "MODERATE", "HIGH" };
             for (int i = 0; i < concerns.Length; i++)

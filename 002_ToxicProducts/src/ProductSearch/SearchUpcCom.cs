@@ -33,14 +33,19 @@ namespace ToxicProducts.ProductSearch
                 var products = new List<ScannedProductInfo>();
 
                 var textReader = new StringReader(e.Result);
-                // The first line of the result is skipped as a header; each further line must
-                // start with a quoted name.
+                // The first line of the result is skipped as a header; each further line that
+                // holds a product starts with a quoted name.
                 var lines = textReader.GetLines().Skip(1);
                 foreach (var line in lines)
                 {
-                    // Takes the text between the leading quote and the first quote-comma pair, so
-                    // a line without that pair throws here.
-                    var product = line.Substring(1, line.IndexOf("\",") - 1);
+                    // Takes the text between the leading quote and the first quote-comma pair; a
+                    // line without that pair, such as a blank one, holds no product.
+                    var nameEnd = line.IndexOf("\",");
+                    if (nameEnd < 1)
+                    {
+                        continue;
+                    }
+                    var product = line.Substring(1, nameEnd - 1);
                     // Names differing only in case count as the same product, and the first
                     // spelling seen is kept.
                     var duplicate = products.FirstOrDefault(x => x.Name.Equals(product, StringComparison.OrdinalIgnoreCase));
