@@ -63,12 +63,13 @@ namespace Tests
         }
 
         [Fact]
-        public void CsvParserReadsHeaderQuotedCommasQuotesAndValuesOverLines()
+        public async System.Threading.Tasks.Task CsvParserReadsHeaderQuotedCommasQuotesAndValuesOverLines()
         {
             var csv = "name,upc\n\"Rose, Honey\",123\n\"two\nlines\",456\n\"say \"\"hi\"\"\",789\n\"open to the end";
             var parse = System.Threading.Tasks.Task.Run(() => CsvParser.Parse(new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(csv))), true));
-            Assert.True(parse.Wait(System.TimeSpan.FromSeconds(10)), "the parser did not come to the end of the file");
-            var table = parse.Result;
+            // The parser must come to the end of the file.
+            Assert.Same(parse, await System.Threading.Tasks.Task.WhenAny(parse, System.Threading.Tasks.Task.Delay(10000)));
+            var table = await parse;
 
             Assert.Equal(new[] { "name", "upc" }, table.Columns);
             Assert.Equal(4, table.Rows.Count);

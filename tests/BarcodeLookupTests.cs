@@ -42,14 +42,14 @@ namespace Tests
         }
 
         [Fact]
-        public void LinesWithoutAQuotedNameAreNoProducts()
+        public async System.Threading.Tasks.Task LinesWithoutAQuotedNameAreNoProducts()
         {
             var builder = WebApplication.CreateBuilder(new[] { "--urls", "http://127.0.0.1:0" });
             builder.Services.AddSoapCore();
             builder.Services.AddSingleton<PlainLinesService>();
             var app = builder.Build();
             ((IApplicationBuilder)app).UseSoapEndpoint<PlainLinesService>("/service/UPCSearch.asmx", new SoapEncoderOptions(), SoapSerializer.DataContractSerializer);
-            app.StartAsync().Wait();
+            await app.StartAsync();
             try
             {
                 var result = LookUp(app.Urls.First() + "/service/UPCSearch.asmx", "036000291452");
@@ -59,7 +59,7 @@ namespace Tests
             }
             finally
             {
-                app.StopAsync().Wait();
+                await app.StopAsync();
             }
         }
 
