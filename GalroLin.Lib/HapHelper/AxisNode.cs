@@ -30,18 +30,9 @@ namespace GalroLin.Lib.HapHelper
 		public override void Dump(int indent)
 		{
 			base.Dump(indent);
-			base.DumpString(indent + 1, "Axis: {0}", new object[]
-			{
-				this.Axis
-			});
-			base.DumpString(indent + 1, "NodeType: {0}", new object[]
-			{
-				this.NodeType
-			});
-			base.DumpString(indent + 1, "Name: {0}", new object[]
-			{
-				this.Name
-			});
+			base.DumpString(indent + 1, "Axis: {0}", this.Axis);
+			base.DumpString(indent + 1, "NodeType: {0}", this.NodeType);
+			base.DumpString(indent + 1, "Name: {0}", this.Name);
 		}
 
 		protected override IEnumerable<HtmlAbstractor> InnerGetRelevant(HtmlAbstractor context)
@@ -55,51 +46,51 @@ namespace GalroLin.Lib.HapHelper
 			}
 			else
 			{
-				IEnumerable<HtmlAbstractor> ime = null;
+				IEnumerable<HtmlAbstractor> axisNodes = null;
 				switch (this.Axis)
 				{
 				case XPathAxis.Ancestor:
-					ime = context.GetAncestors();
+					axisNodes = context.GetAncestors();
 					break;
 				case XPathAxis.AncestorOrSelf:
-					ime = context.GetAncestorsOrSelf();
+					axisNodes = context.GetAncestorsOrSelf();
 					break;
 				case XPathAxis.Attribute:
-					ime = context.GetAttributes();
+					axisNodes = context.GetAttributes();
 					break;
 				case XPathAxis.Child:
-					ime = context.GetChildren();
+					axisNodes = context.GetChildren();
 					break;
 				case XPathAxis.Descendant:
-					ime = context.GetDescendants();
+					axisNodes = context.GetDescendants();
 					break;
 				case XPathAxis.DescendantOrSelf:
-					ime = context.GetDescendantsOrSelf();
+					axisNodes = context.GetDescendantsOrSelf();
 					break;
 				case XPathAxis.FollowingSibling:
-					ime = context.GetNextSibling();
+					axisNodes = context.GetNextSibling();
 					break;
 				case XPathAxis.Following:
-					ime = context.GetNext();
+					axisNodes = context.GetNext();
 					break;
 				case XPathAxis.Parent:
-					ime = context.GetParent();
+					axisNodes = context.GetParent();
 					break;
 				case XPathAxis.PrecedingSibling:
-					ime = context.GetPreviousSibling();
+					axisNodes = context.GetPreviousSibling();
 					break;
 				case XPathAxis.Self:
-					ime = context.GetSelf();
+					axisNodes = context.GetSelf();
 					break;
 				case XPathAxis.Root:
-					ime = context.GetRoot();
+					axisNodes = context.GetRoot();
 					break;
-				// Unknown and any axis not listed leave ime null, which falls through to the empty
-				// result below.
+				// Unknown and any axis not listed leave axisNodes null, which falls through to the
+				// empty result below.
 				case XPathAxis.Unknown:
 					break;
 				}
-				if (ime == null)
+				if (axisNodes == null)
 				{
 					enumerable = XPathNode.EmptyAbstractorArray;
 				}
@@ -107,7 +98,7 @@ namespace GalroLin.Lib.HapHelper
 				{
 					// An empty or null Name keeps every node on the axis, which is how wildcard
 					// steps match.
-					enumerable = ime.GetNamed(this.Name);
+					enumerable = axisNodes.GetNamed(this.Name);
 				}
 			}
 			return enumerable;

@@ -187,7 +187,7 @@ namespace GalroLin.Lib.HapHelper
 
         private IEnumerable<HtmlAbstractor> VersionFunction(HtmlAbstractor context)
         {
-            yield return new HtmlNumberAbstractor(1.1);
+            yield return new HtmlNumberAbstractor(HapExtensions.GalroLinXPathVersion);
         }
 
         /// <summary>
@@ -658,9 +658,9 @@ namespace GalroLin.Lib.HapHelper
             yield return new HtmlNumberAbstractor(count);
         }
 
-        private void ValidateArgCount(int p)
+        private void ValidateArgCount(int minCount)
         {
-            if (Args.Count < p)
+            if (Args.Count < minCount)
                 throw new InvalidFunctionParametersException();
         }
 
