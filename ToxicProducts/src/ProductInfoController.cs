@@ -140,8 +140,7 @@ namespace ToxicProducts
                 try
                 {
                     HtmlDocument doc = new HtmlDocument();
-                    String result = (String)e.Result;
-                    doc.LoadHtml(result);
+                    doc.LoadHtml(e.Result);
             
                     double? overallHazard = ParseWeirdGraph(doc.DocumentNode, ConfigBase<Config>.Current.OverallHazardXPath);
                     double? cancerHazard = ParseWeirdGraph(doc.DocumentNode, ConfigBase<Config>.Current.CancerHazardXPath);

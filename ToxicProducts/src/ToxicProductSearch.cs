@@ -47,10 +47,8 @@ namespace ToxicProducts
             {
                 try
                 {
-                    var result = (string)e.Result;
-
                     HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-                    doc.LoadHtml(result);
+                    doc.LoadHtml(e.Result);
 
                     // SelectNodes gives an empty sequence when nothing matches, so a page without
                     // results lists no products.
