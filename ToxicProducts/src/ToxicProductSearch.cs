@@ -122,10 +122,10 @@ namespace ToxicProducts
 
         ProductInfo ProductInfoFromNode(HtmlElementAbstractor node)
         {
-            var name = GetValueOrEmpty(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoNameXPath).FirstOrDefault());
-            var id = GetValueOrEmpty(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoIdXPath).FirstOrDefault());
-            var productImage = GetValueOrEmpty(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoImageXPath).FirstOrDefault());
-            var toxicity = GetValueOrEmpty(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductToxicityLevelFromListXPath).FirstOrDefault());
+            var name = GetValueOrNull(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoNameXPath).FirstOrDefault());
+            var id = GetValueOrNull(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoIdXPath).FirstOrDefault());
+            var productImage = GetValueOrNull(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoImageXPath).FirstOrDefault());
+            var toxicity = GetValueOrNull(HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductToxicityLevelFromListXPath).FirstOrDefault());
             var dataScore = HapExtensions.SelectNodes(node.Element, ConfigBase<Config>.Current.ProductInfoDataScoreXPath).FirstOrDefault();
 
             ProductInfo info = null;
@@ -157,9 +157,9 @@ namespace ToxicProducts
         }
 
         /// <summary>
-        /// Despite the name, returns null, not an empty string, when the node is missing.
+        /// Returns null, not an empty string, when the node is missing.
         /// </summary>
-        static string GetValueOrEmpty(HtmlAbstractor abs)
+        static string GetValueOrNull(HtmlAbstractor abs)
         {
             string val = null;
             if (abs != null)
